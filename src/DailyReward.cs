@@ -19,9 +19,8 @@ public class DailyReward : MonoBehaviour
     {
         lastDay = SavedDataManager.GetLastDayRewarded();
 
-        // Only the day of the month is compared, so a reward is allowed whenever today's day
-        // number differs from the saved one.
-        if (DateTime.Now.Day != lastDay)
+        // The whole date is compared as a day number, so a reward is allowed once on each new day.
+        if ((DateTime.Today - DateTime.MinValue).Days != lastDay)
         {
             StartCoroutine(GetReward());
         }
@@ -37,7 +36,7 @@ public class DailyReward : MonoBehaviour
         rewardText.text = "You earned " + coinReward.ToString() + " coins";
         rewardGO.SetActive(true);
         // Saved before the wait, so the record does not depend on the coroutine finishing.
-        SavedDataManager.SaveLastDayRewarded(DateTime.Now.Day);
+        SavedDataManager.SaveLastDayRewarded((DateTime.Today - DateTime.MinValue).Days);
 
         yield return new WaitForSeconds(delayOfRewardAnimation);
 
