@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -32,14 +33,9 @@ public class Player : MonoBehaviour
     [PunRPC]
     public void Call_RPC()
     {
-        foreach (Player p in FindObjectsOfType<Player>())
-        {
-            if (p.bet > bet)
-            {
-                chips -= p.bet - bet;
-                bet = p.bet;
-            }
-        }
+        int highest = FindObjectsOfType<Player>().Max(p => p.bet);
+        chips -= highest - bet;
+        bet = highest;
         actionText.text = "Call";
     }
 

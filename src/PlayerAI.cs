@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -11,14 +12,9 @@ public class PlayerAI : MonoBehaviour
 
     public void Call()
     {
-        foreach (PlayerAI p in FindObjectsOfType<PlayerAI>())
-        {
-            if (p.bet > bet)
-            {
-                chips -= p.bet - bet;
-                bet = p.bet;
-            }
-        }
+        int highest = FindObjectsOfType<PlayerAI>().Max(p => p.bet);
+        chips -= highest - bet;
+        bet = highest;
         actionText.text = "Call";
     }
 
