@@ -6,7 +6,11 @@ public class Deck : MonoBehaviour
     
     void Start()
     {
-        ResetDeck();
+        // A joiner takes the deck from the buffered RPCs instead.
+        if (PhotonNetwork.isMasterClient)
+        {
+            ResetDeck();
+        }
     }
     public void ResetDeck()
     {

@@ -22,6 +22,7 @@ public class PhotonView : Component
 
 public static class PhotonNetwork
 {
+    public static bool isMasterClient = true;
     public static ClientState connectionStateDetailed = ClientState.PeerCreated;
     public static void ConnectUsingSettings(string version) => connectionStateDetailed = ClientState.Connected;
 }
