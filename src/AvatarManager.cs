@@ -18,8 +18,7 @@ public class AvatarManager : MonoBehaviour
     {
         // The saved value indexes avatars directly, so it must lie between zero and avatars.Length
         // minus one.
-        Sprite sprite = avatars[SavedDataManager.GetAvatar()];
-        return sprite;
+        return avatars[SavedDataManager.GetAvatar()];
     }
 
     public void SelectAvatar(int index)
